@@ -1,0 +1,26 @@
+// Stand-in for the DSWS web-services SDK and its server: the report-engine service, written from
+// what src/ calls. See README.md.
+using System;
+
+namespace BusinessObjects.DSWS.ReportEngine
+{
+	/// <summary>
+	/// The report-engine service, bound to one session.
+	/// </summary>
+	public class ReportEngine
+	{
+		public static ReportEngine GetInstance(Session.Session session, String url)
+		{
+			throw new NotImplementedException();
+		}
+
+		/// <summary>
+		/// No navigation is modelled: the navigate argument is not read.
+		/// </summary>
+		public DocumentInformation GetDocumentInformation(String documentReference, RetrieveMustFillInfo mustFillInfo,
+			Action[] actions, Object navigate, RetrieveData retrieveData)
+		{
+			throw new NotImplementedException();
+		}
+	}
+}
