@@ -125,7 +125,7 @@ namespace WebServiceConsumer
 				// On the login-failure ID with a token present, log in with the token and repeat
 				// the request through this method.
 				if(errorID == "5"
-					&& tokenLoginString != "")
+					&& !String.IsNullOrEmpty(tokenLoginString))
 				{
 					this.LoginWithToken(sessionInfo.URL, sessionInfo.LoginToken);	
 					return GetAssociatedService(serviceType);

@@ -72,9 +72,20 @@ namespace BusinessObjects.DSWS.BICatalog
 	/// </summary>
 	public class BICatalog
 	{
+		private readonly Session.Session session;
+
+		private BICatalog(Session.Session session)
+		{
+			this.session = session;
+		}
+
+		/// <summary>
+		/// Binds to the session; the URL must be the one the session's server advertises.
+		/// </summary>
 		public static BICatalog GetInstance(Session.Session session, String url)
 		{
-			throw new NotImplementedException();
+			session.CheckServiceURL("BICatalog", url);
+			return new BICatalog(session);
 		}
 
 		public BICatalogObject[] GetCatalog(String uid, int depth, CatalogSortType[] sorts, String[] objectTypes,

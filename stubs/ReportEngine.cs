@@ -9,9 +9,20 @@ namespace BusinessObjects.DSWS.ReportEngine
 	/// </summary>
 	public class ReportEngine
 	{
+		private readonly Session.Session session;
+
+		private ReportEngine(Session.Session session)
+		{
+			this.session = session;
+		}
+
+		/// <summary>
+		/// Binds to the session; the URL must be the one the session's server advertises.
+		/// </summary>
 		public static ReportEngine GetInstance(Session.Session session, String url)
 		{
-			throw new NotImplementedException();
+			session.CheckServiceURL("ReportEngine", url);
+			return new ReportEngine(session);
 		}
 
 		/// <summary>
