@@ -44,7 +44,38 @@ namespace WebServiceConsumer
 										String[] objectPropertyNames, 
 										BOInstanceRetrievalType BOInstanceRetrievalType)
 		{
-			return null;
+			try 
+			{
+				// The sort types share their member names with the SDK's; the instance-retrieval
+				// names differ, so they are mapped one by one.
+				BOE.BICatalog.CatalogSortType[] sorts = null;
+				if(catalogSort != null)
+				{
+					sorts = new BOE.BICatalog.CatalogSortType[catalogSort.Length];
+					for (int i=0; i<catalogSort.Length; i++)
+						sorts[i] = (BOE.BICatalog.CatalogSortType)Enum.Parse(typeof(BOE.BICatalog.CatalogSortType), catalogSort[i].ToString());
+				}
+				BOE.BICatalog.InstanceRetrievalType instanceRetrieval = BOE.BICatalog.InstanceRetrievalType.CNSTALL;
+				switch (BOInstanceRetrievalType)
+				{
+					case BOInstanceRetrievalType.INSTANCEONLY:
+						instanceRetrieval = BOE.BICatalog.InstanceRetrievalType.CNSTINSTANCEONLY;
+						break;
+					case BOInstanceRetrievalType.WITHOUTINSTANCE:
+						instanceRetrieval = BOE.BICatalog.InstanceRetrievalType.CNSTWITHOUTINSTANCE;
+						break;
+				}
+				BOE.BICatalog.BICatalogObject[] catalogObjects = biCatalog.GetCatalog(objectUID, depth, sorts, 
+																bicatalogObjectType, resourceRightNames, 
+																objectPropertyNames, instanceRetrieval);
+				return WrapCatalogObjects(catalogObjects);
+			}
+			catch(BOE.DSWSException bex)
+			{
+				WSException ex = new WSException(bex);
+				ex.ErrorMessageID = ErrorMessageID.GetCatalog;
+				throw ex;
+			}
 		}
 
 		public object[] SimpleGetCatalog(String objectUID)
@@ -66,28 +97,7 @@ namespace WebServiceConsumer
 																bicatalogObjectType, 
 																null, objectPropertyNames, 
 																BOE.BICatalog.InstanceRetrievalType.CNSTWITHOUTINSTANCE);
-				object[] retObjects = null;
-				int length = catalogObjects.Length;
-				// An empty result returns null, not an empty array.
-				if(length > 0)
-				{
-					// The element type is ICatalogObject so that both BIDocument and CatalogObject
-					// wrappers fit.
-					retObjects = new WebServiceConsumer.ICatalogObject[length];
-					for (int i=0; i<length; i++)
-					{
-						// Documents are wrapped as BIDocument so scripts can query the IBIDocument
-						// properties.
-						if(catalogObjects[i] is BOE.BICatalog.Document)
-						{
-							BOE.BICatalog.Document document = catalogObjects[i] as BOE.BICatalog.Document;
-							retObjects[i] = new BIDocument(document);
-						}
-						else
-							retObjects[i] = new CatalogObject(catalogObjects[i]);
-					}
-				}
-				return retObjects;
+				return WrapCatalogObjects(catalogObjects);
 			}
 			catch(BOE.DSWSException bex)
 			{
@@ -96,6 +106,35 @@ namespace WebServiceConsumer
 				ex.ErrorMessageID = ErrorMessageID.GetCatalog;
 				throw ex;
 			}
+		}
+
+		/// <summary>
+		/// Wraps a catalog answer for scripts; SimpleGetCatalog and GetCatalog share it.
+		/// </summary>
+		private WebServiceConsumer.ICatalogObject[] WrapCatalogObjects(BOE.BICatalog.BICatalogObject[] catalogObjects)
+		{
+			WebServiceConsumer.ICatalogObject[] retObjects = null;
+			int length = catalogObjects.Length;
+			// An empty result returns null, not an empty array.
+			if(length > 0)
+			{
+				// The element type is ICatalogObject so that both BIDocument and CatalogObject
+				// wrappers fit.
+				retObjects = new WebServiceConsumer.ICatalogObject[length];
+				for (int i=0; i<length; i++)
+				{
+					// Documents are wrapped as BIDocument so scripts can query the IBIDocument
+					// properties.
+					if(catalogObjects[i] is BOE.BICatalog.Document)
+					{
+						BOE.BICatalog.Document document = catalogObjects[i] as BOE.BICatalog.Document;
+						retObjects[i] = new BIDocument(document);
+					}
+					else
+						retObjects[i] = new CatalogObject(catalogObjects[i]);
+				}
+			}
+			return retObjects;
 		}
 
 		public object[] GetFolderList(String objectUID)

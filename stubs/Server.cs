@@ -4,6 +4,7 @@ using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using BusinessObjects.DSWS;
+using BusinessObjects.DSWS.BICatalog;
 
 namespace DswsStandIn
 {
@@ -27,6 +28,9 @@ namespace DswsStandIn
 		private readonly Dictionary<String, String> tokens = new Dictionary<String, String>();
 		private readonly Dictionary<String, String> sessions = new Dictionary<String, String>();
 
+		private readonly Dictionary<String, BICatalogObject> catalogObjects = new Dictionary<String, BICatalogObject>();
+		private readonly Dictionary<String, List<BICatalogObject>> children = new Dictionary<String, List<BICatalogObject>>();
+
 		private Server(String url)
 		{
 			URL = url;
@@ -46,6 +50,40 @@ namespace DswsStandIn
 		/// User names and their passwords.
 		/// </summary>
 		public Dictionary<String, String> Users { get; } = new Dictionary<String, String>();
+
+		/// <summary>
+		/// The rights on each catalog object, by its UID.
+		/// </summary>
+		public Dictionary<String, ResourceRight[]> Rights { get; } = new Dictionary<String, ResourceRight[]>();
+
+		/// <summary>
+		/// Puts a folder, favourite folder or Document into the catalog under the object with
+		/// parentUID; with a null parentUID it stands under none.
+		/// </summary>
+		public void AddCatalogObject(String parentUID, BICatalogObject catalogObject)
+		{
+			catalogObjects[catalogObject.UID] = catalogObject;
+			if (parentUID != null)
+			{
+				if (!children.ContainsKey(parentUID))
+					children[parentUID] = new List<BICatalogObject>();
+				children[parentUID].Add(catalogObject);
+			}
+		}
+
+		internal BICatalogObject CatalogObject(String uid)
+		{
+			BICatalogObject found;
+			if (uid == null || !catalogObjects.TryGetValue(uid, out found))
+				throw Fail(NotFound, "No catalog object has the UID " + uid + ".");
+			return found;
+		}
+
+		internal List<BICatalogObject> ChildrenOf(String uid)
+		{
+			List<BICatalogObject> found;
+			return children.TryGetValue(uid, out found) ? found : new List<BICatalogObject>();
+		}
 
 		internal String ServiceURL(String serviceName)
 		{

@@ -113,14 +113,13 @@ namespace WebServiceConsumer.Tests
 		[Fact]
 		public void GetAssociatedServiceLogsInAgainWithTheToken()
 		{
+			Server.At(url).AddCatalogObject(null, new BusinessObjects.DSWS.BICatalog.BICatalogObject { UID = "F" });
 			service.LoginWithToken(url, Token());
-			BusinessObjects.DSWS.Session.Session ended = service.GetBOSession();
-			ended.Logout();
+			service.GetBOSession().Logout();
 
-			Assert.IsType<BICatalogService>(service.GetAssociatedService(ServiceType.BICatalogType));
+			BICatalogService catalog = (BICatalogService)service.GetAssociatedService(ServiceType.BICatalogType);
 
-			Assert.NotSame(ended, service.GetBOSession());
-			service.ResetSessionTimeOut();
+			Assert.Null(catalog.SimpleGetCatalog("F"));
 		}
 	}
 }
