@@ -26,12 +26,18 @@ namespace BusinessObjects.DSWS.ReportEngine
 		}
 
 		/// <summary>
-		/// No navigation is modelled: the navigate argument is not read.
+		/// Applies the actions in their order, then answers what was asked for. No navigation is
+		/// modelled: the navigate argument is not read.
 		/// </summary>
 		public DocumentInformation GetDocumentInformation(String documentReference, RetrieveMustFillInfo mustFillInfo,
 			Action[] actions, Object navigate, RetrieveData retrieveData)
 		{
-			throw new NotImplementedException();
+			DswsStandIn.ReportDocument document = session.OpenServer().ReportDocumentAt(documentReference);
+			if (actions != null)
+				foreach (Action action in actions)
+					if (action != null)
+						document.Apply(action);
+			return document.Answer(documentReference, mustFillInfo, retrieveData);
 		}
 	}
 }

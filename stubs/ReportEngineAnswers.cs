@@ -64,6 +64,11 @@ namespace BusinessObjects.DSWS.ReportEngine
 		public PromptValue[] PreviousValues { get; set; }
 		public PromptValue MinValue { get; set; }
 		public PromptValue MaxValue { get; set; }
+
+		internal PromptInfo Copy()
+		{
+			return (PromptInfo)MemberwiseClone();
+		}
 	}
 
 	public abstract class PromptValue

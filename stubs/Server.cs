@@ -71,6 +71,19 @@ namespace DswsStandIn
 			}
 		}
 
+		/// <summary>
+		/// The report-engine documents, by their reference.
+		/// </summary>
+		public Dictionary<String, ReportDocument> Documents { get; } = new Dictionary<String, ReportDocument>();
+
+		internal ReportDocument ReportDocumentAt(String reference)
+		{
+			ReportDocument found;
+			if (reference == null || !Documents.TryGetValue(reference, out found))
+				throw Fail(NotFound, "No document has the reference " + reference + ".");
+			return found;
+		}
+
 		internal BICatalogObject CatalogObject(String uid)
 		{
 			BICatalogObject found;

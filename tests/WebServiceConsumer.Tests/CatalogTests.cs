@@ -17,7 +17,7 @@ namespace WebServiceConsumer.Tests
 
 		public CatalogTests()
 		{
-			String url = "http://localhost/" + Guid.NewGuid().ToString("N") + "/dswsbobje";
+			String url = StandIn.NewServerURL();
 			Server server = Server.At(url);
 			server.Users["alice"] = "secret";
 			Add(server, null, new BICatalogObject(), "F", "Folder");

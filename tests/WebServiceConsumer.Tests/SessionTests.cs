@@ -11,23 +11,12 @@ namespace WebServiceConsumer.Tests
 	/// </summary>
 	public class SessionTests
 	{
-		private readonly String url = "http://localhost/" + Guid.NewGuid().ToString("N") + "/dswsbobje";
+		private readonly String url = StandIn.NewServerURL();
 		private readonly SessionService service = new SessionService();
 
 		public SessionTests()
 		{
 			Server.At(url).Users["alice"] = "secret";
-		}
-
-		/// <summary>
-		/// A logon token, obtained as the session DLL obtains one: by a login of the SDK's own.
-		/// </summary>
-		private String Token()
-		{
-			BusinessObjects.DSWS.Session.EnterpriseCredential credential = new BusinessObjects.DSWS.Session.EnterpriseCredential();
-			credential.Login = "alice";
-			credential.Password = "secret";
-			return new BusinessObjects.DSWS.Session.Session(new Connection(url)).Login(credential).LogonToken;
 		}
 
 		[Fact]
@@ -52,7 +41,7 @@ namespace WebServiceConsumer.Tests
 		[Fact]
 		public void LoginWithTokenKeepsURLAndTokenAndOpensASession()
 		{
-			String token = Token();
+			String token = StandIn.Token(url, "alice", "secret");
 
 			service.LoginWithToken(url, token);
 
@@ -114,7 +103,7 @@ namespace WebServiceConsumer.Tests
 		public void GetAssociatedServiceLogsInAgainWithTheToken()
 		{
 			Server.At(url).AddCatalogObject(null, new BusinessObjects.DSWS.BICatalog.BICatalogObject { UID = "F" });
-			service.LoginWithToken(url, Token());
+			service.LoginWithToken(url, StandIn.Token(url, "alice", "secret"));
 			service.GetBOSession().Logout();
 
 			BICatalogService catalog = (BICatalogService)service.GetAssociatedService(ServiceType.BICatalogType);
