@@ -101,9 +101,9 @@ namespace WebServiceConsumer.Example
 		private static void FillServer(Server server)
 		{
 			server.Users["alice"] = "secret";
-			server.AddCatalogObject(null, new BICatalogObject { UID = "F1", CUID = "AaF1", Name = "Sales", ObjectType = "Folder", Description = "" });
-			server.AddCatalogObject("F1", new BICatalogObject { UID = "F2", CUID = "AaF2", Name = "Archive", ObjectType = "Folder", Description = "" });
-			server.AddCatalogObject("F1", new Document { UID = "D1", CUID = "AaD1", Name = "Sales by country", ObjectType = "Webi", FileType = "Webi", Description = "" });
+			server.AddCatalogObject(null, new BICatalogObject { UID = "F1", CUID = "AaF1", Name = "Sales", ObjectType = "Folder" });
+			server.AddCatalogObject("F1", new BICatalogObject { UID = "F2", CUID = "AaF2", Name = "Archive", ObjectType = "Folder" });
+			server.AddCatalogObject("F1", new Document { UID = "D1", CUID = "AaD1", Name = "Sales by country", ObjectType = "Webi", FileType = "Webi" });
 			server.Rights["D1"] = new[] { new ResourceRight { Name = "View", Right = true }, new ResourceRight { Name = "Delete", Right = false } };
 
 			ReportDocument report = new ReportDocument { Name = "Sales by country", ActiveBlockID = "B1" };

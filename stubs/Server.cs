@@ -80,7 +80,7 @@ namespace DswsStandIn
 		{
 			ReportDocument found;
 			if (reference == null || !Documents.TryGetValue(reference, out found))
-				throw Fail(NotFound, "No document has the reference " + reference + ".");
+				throw new DSWSException(NotFound, "No document has the reference " + reference + ".");
 			return found;
 		}
 
@@ -88,7 +88,7 @@ namespace DswsStandIn
 		{
 			BICatalogObject found;
 			if (uid == null || !catalogObjects.TryGetValue(uid, out found))
-				throw Fail(NotFound, "No catalog object has the UID " + uid + ".");
+				throw new DSWSException(NotFound, "No catalog object has the UID " + uid + ".");
 			return found;
 		}
 
@@ -101,11 +101,6 @@ namespace DswsStandIn
 		internal String ServiceURL(String serviceName)
 		{
 			return URL + "/services/" + serviceName;
-		}
-
-		internal static DSWSException Fail(String id, String message)
-		{
-			return new DSWSException(id, message);
 		}
 
 		/// <summary>
@@ -128,7 +123,7 @@ namespace DswsStandIn
 		{
 			String user;
 			if (sessionID == null || !sessions.TryGetValue(sessionID, out user))
-				throw Fail(SessionEnded, "The session is not open.");
+				throw new DSWSException(SessionEnded, "The session is not open.");
 			return user;
 		}
 
@@ -146,7 +141,7 @@ namespace DswsStandIn
 		{
 			String user;
 			if (token == null || !tokens.TryGetValue(token, out user))
-				throw Fail(LoginRefused, "The logon token is not valid.");
+				throw new DSWSException(LoginRefused, "The logon token is not valid.");
 			return user;
 		}
 	}

@@ -44,7 +44,7 @@ namespace BusinessObjects.DSWS.Session
 			String password;
 			if (credential.Login == null || !server.Users.TryGetValue(credential.Login, out password)
 				|| password != credential.Password)
-				throw DswsStandIn.Server.Fail(DswsStandIn.Server.LoginRefused, "Wrong user name or password.");
+				throw new DSWSException(DswsStandIn.Server.LoginRefused, "Wrong user name or password.");
 			return Open(credential.Login, server.IssueToken(credential.Login));
 		}
 
@@ -60,7 +60,7 @@ namespace BusinessObjects.DSWS.Session
 		{
 			String user = server.UserOfSession(sessionID);
 			if (server.Users[user] != oldPassword)
-				throw DswsStandIn.Server.Fail(DswsStandIn.Server.PasswordRefused, "The old password is wrong.");
+				throw new DSWSException(DswsStandIn.Server.PasswordRefused, "The old password is wrong.");
 			server.Users[user] = newPassword;
 		}
 
@@ -99,7 +99,7 @@ namespace BusinessObjects.DSWS.Session
 		internal void CheckServiceURL(String serviceName, String url)
 		{
 			if (url != server.ServiceURL(serviceName))
-				throw DswsStandIn.Server.Fail(DswsStandIn.Server.NotFound, "No " + serviceName + " service at " + url + ".");
+				throw new DSWSException(DswsStandIn.Server.NotFound, "No " + serviceName + " service at " + url + ".");
 		}
 
 		private SessionInfo Open(String user, String token)

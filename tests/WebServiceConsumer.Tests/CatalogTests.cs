@@ -40,7 +40,6 @@ namespace WebServiceConsumer.Tests
 			catalogObject.CUID = "C-" + name;
 			catalogObject.Name = name;
 			catalogObject.ObjectType = type;
-			catalogObject.Description = "";
 			server.AddCatalogObject(parentUID, catalogObject);
 		}
 
