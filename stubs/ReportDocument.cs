@@ -60,7 +60,7 @@ namespace DswsStandIn
 			information.Name = Name;
 			information.DocumentReference = reference;
 			information.MustFillPrompts = Prompts.Any(MustFill);
-			information.MustFillQueryContexts = QueryContexts.Any(q => StoredQueryContextValues(q.UID) == null);
+			information.MustFillQueryContexts = QueryContexts.Any(q => Stored(queryContextValues, q.UID) == null);
 			if (mustFillInfo != null && mustFillInfo.RetrievePromptsInfo != null)
 				information.PromptInfo = PromptInfos(mustFillInfo.RetrievePromptsInfo);
 			if (mustFillInfo != null && mustFillInfo.RetrieveQueryContext != null)
@@ -68,7 +68,7 @@ namespace DswsStandIn
 				{
 					UID = q.UID,
 					Values = q.Values,
-					PreviousValues = StoredQueryContextValues(q.UID)
+					PreviousValues = Stored(queryContextValues, q.UID)
 				}).ToArray();
 			if (retrieveData == null)
 				return information;
@@ -83,21 +83,18 @@ namespace DswsStandIn
 			return information;
 		}
 
-		private PromptValue[] StoredPromptValues(String promptID)
+		/// <summary>
+		/// The answer stored under the ID, or null where none or an empty one is stored.
+		/// </summary>
+		private static T[] Stored<T>(Dictionary<String, T[]> answers, String id)
 		{
-			PromptValue[] values;
-			return (promptValues.TryGetValue(promptID, out values) && values != null && values.Length > 0) ? values : null;
-		}
-
-		private String[] StoredQueryContextValues(String queryContextID)
-		{
-			String[] values;
-			return (queryContextValues.TryGetValue(queryContextID, out values) && values != null && values.Length > 0) ? values : null;
+			T[] values;
+			return (answers.TryGetValue(id, out values) && values != null && values.Length > 0) ? values : null;
 		}
 
 		private bool MustFill(PromptInfo prompt)
 		{
-			return prompt.RequireAnswers && StoredPromptValues(prompt.ID) == null;
+			return prompt.RequireAnswers && Stored(promptValues, prompt.ID) == null;
 		}
 
 		private PromptInfo[] PromptInfos(RetrievePromptsInfo request)
@@ -106,7 +103,7 @@ namespace DswsStandIn
 			return Prompts.Where(p => selected == null || selected.Contains(p.ID)).Select(p =>
 			{
 				PromptInfo answer = p.Copy();
-				answer.PreviousValues = StoredPromptValues(p.ID);
+				answer.PreviousValues = Stored(promptValues, p.ID);
 				answer.LOV = HasLOVFor(p, request) ? p.LOV : null;
 				return answer;
 			}).ToArray();
@@ -160,10 +157,10 @@ namespace DswsStandIn
 			XElement report = new XElement("report", new XAttribute("name", Name ?? ""));
 			foreach (PromptInfo prompt in Prompts)
 				report.Add(new XElement("prompt", new XAttribute("id", prompt.ID),
-					(StoredPromptValues(prompt.ID) ?? new PromptValue[0]).Select(ValueElement)));
+					(Stored(promptValues, prompt.ID) ?? new PromptValue[0]).Select(ValueElement)));
 			foreach (QueryContext queryContext in QueryContexts)
 				report.Add(new XElement("queryContext", new XAttribute("id", queryContext.UID),
-					(StoredQueryContextValues(queryContext.UID) ?? new String[0]).Select(v => new XElement("value", v))));
+					(Stored(queryContextValues, queryContext.UID) ?? new String[0]).Select(v => new XElement("value", v))));
 			if (drillPath != null)
 				report.Add(new XElement("drill",
 					new XAttribute("block", drillPath.BlockID ?? ""),
