@@ -30,7 +30,7 @@ namespace WebServiceConsumer
 
 		public string Description 
 		{
-			get { return this.biCatalogObject.Description.ToString(); }
+			get { return this.biCatalogObject.Description; }
 		}
 
 		public string ObjectType 

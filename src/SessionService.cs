@@ -154,7 +154,12 @@ namespace WebServiceConsumer
 				sessionInfo.URL = connectionURL;
 				sessionInfo.LoginToken = token;
 			}
-			catch(BOE.DSWSException) { }
+			catch(BOE.DSWSException bex)
+			{	
+				WSException ex = new WSException(bex);
+				ex.ErrorMessageID = ErrorMessageID.Login;
+				throw ex;
+			}
 		}
 
 		public BOE.Session.Session GetBOSession ()

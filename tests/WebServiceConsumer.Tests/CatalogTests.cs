@@ -57,6 +57,7 @@ namespace WebServiceConsumer.Tests
 			Assert.Equal(new[] { "C-Sub", "C-Fav", "C-Alpha", "C-Beta" }, found.Select(o => ((ICatalogObject)o).CUID));
 			Assert.Equal(new[] { 2, 0, 0, 0 }, found.Select(o => ((ICatalogObject)o).Children));
 			Assert.IsNotAssignableFrom<IBIDocument>(found[0]);
+			Assert.Null(((ICatalogObject)found[0]).Description);
 			Assert.Equal("Webi", ((IBIDocument)found[2]).FileType);
 		}
 

@@ -48,6 +48,9 @@ namespace WebServiceConsumer.Tests
 			Assert.Equal(url, service.GetSessionInfo().URL);
 			Assert.Equal(token, service.GetSessionInfo().LoginToken);
 			service.ResetSessionTimeOut();
+			WSException ex = Assert.Throws<WSException>(() => service.LoginWithToken(url, "not-a-token"));
+			Assert.Equal(ErrorMessageID.Login, ex.ErrorMessageID);
+			Assert.Equal(Server.LoginRefused, ex.ID);
 		}
 
 		[Fact]
