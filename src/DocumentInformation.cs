@@ -12,16 +12,16 @@ namespace WebServiceConsumer
 	public class DocumentInformation : IDocumentInformation
 	{
 		/* The BO proxy object */
-		private BOE.ReportEngine.DocumentInformation documentInfomation;
+		private BOE.ReportEngine.DocumentInformation documentInformation;
 
 		public DocumentInformation(BOE.ReportEngine.DocumentInformation documentInfo)
 		{
-			documentInfomation = documentInfo;
+			documentInformation = documentInfo;
 		}
 
 		public String Name
 		{
-			get { return documentInfomation.Name; }
+			get { return documentInformation.Name; }
 		}
 
 		public WebServiceConsumer.IWSView View
@@ -29,7 +29,7 @@ namespace WebServiceConsumer
 			get
 			{
 				// Only XML views are wrapped; any other view kind, or none, returns null.
-				BOE.ReportEngine.XMLView xmlView = documentInfomation.View as BOE.ReportEngine.XMLView;
+				BOE.ReportEngine.XMLView xmlView = documentInformation.View as BOE.ReportEngine.XMLView;
 				return (xmlView != null) ? new XmlView(xmlView) : null;
 			}
 		}
@@ -39,7 +39,7 @@ namespace WebServiceConsumer
 			get
 			{
 				// Null when the reply carries no drill info.
-				return (documentInfomation.DrillInfo != null) ? new DrillInfo(documentInfomation.DrillInfo) : null; 
+				return (documentInformation.DrillInfo != null) ? new DrillInfo(documentInformation.DrillInfo) : null; 
 			}
 		}
 
@@ -48,8 +48,8 @@ namespace WebServiceConsumer
 			get
 			{
 				IPromptInfos promptInfos = null;
-				if(documentInfomation.PromptInfo != null)
-					promptInfos = BoToComConverter.ConvertPromptInfos(documentInfomation.PromptInfo);
+				if(documentInformation.PromptInfo != null)
+					promptInfos = BoToComConverter.ConvertPromptInfos(documentInformation.PromptInfo);
 				return promptInfos;
 			}
 		}
@@ -58,7 +58,7 @@ namespace WebServiceConsumer
 		{	
 			get
 			{	
-				return documentInfomation.MustFillPrompts;
+				return documentInformation.MustFillPrompts;
 			}
 		}
 
@@ -66,7 +66,7 @@ namespace WebServiceConsumer
 		{	
 			get 
 			{
-				return documentInfomation.MustFillQueryContexts;
+				return documentInformation.MustFillQueryContexts;
 			}
 		}
 
@@ -76,8 +76,8 @@ namespace WebServiceConsumer
 			get 
 			{ 
 				IQueryContexts queryContexts = null;
-				if(documentInfomation.QueryContexts != null)
-					queryContexts = new QueryContexts(documentInfomation.QueryContexts);
+				if(documentInformation.QueryContexts != null)
+					queryContexts = new QueryContexts(documentInformation.QueryContexts);
 				return queryContexts;
 			}
 		}
@@ -88,14 +88,14 @@ namespace WebServiceConsumer
 			{	
 				// False when the reply has no current report state. GetDocumentInformation
 				// requests that state whenever RetrieveData is given.
-				return (documentInfomation.CurrentReportState != null) 
-							? documentInfomation.CurrentReportState.DrillActive : false;
+				return (documentInformation.CurrentReportState != null) 
+							? documentInformation.CurrentReportState.DrillActive : false;
 			}
 		}
 
 		public String DocumentReference 
 		{ 
-			get { return documentInfomation.DocumentReference; } 
+			get { return documentInformation.DocumentReference; } 
 		}
 
 	}
