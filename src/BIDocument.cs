@@ -74,9 +74,7 @@ namespace WebServiceConsumer
 		{
 			get
 			{
-				// Fields shared by all catalog objects are read through the BICatalogObject type
-				// rather than the document type.
-				return ((SAPBODSWSBCatalog.BICatalogObject)document).Author;
+				return document.Author;
 			}
 		}
 
@@ -86,7 +84,7 @@ namespace WebServiceConsumer
 			{
 				// COM callers receive the creation date as text produced by ToString, not as a
 				// date value.
-				return ((SAPBODSWSBCatalog.BICatalogObject)document).CreationDate.ToString();
+				return document.CreationDate.ToString();
 			}
 		}
 
@@ -94,7 +92,7 @@ namespace WebServiceConsumer
 		{
 			get
 			{
-				return ((SAPBODSWSBCatalog.BICatalogObject)document).Description;
+				return document.Description;
 			}
 		}
 
@@ -102,7 +100,7 @@ namespace WebServiceConsumer
 		{
 			get
 			{
-				return ((SAPBODSWSBCatalog.BICatalogObject)document).ObjectType;
+				return document.ObjectType;
 			}
 		}
 
@@ -110,7 +108,7 @@ namespace WebServiceConsumer
 		{
 			get
 			{
-				return ((SAPBODSWSBCatalog.BICatalogObject)document).Keywords;
+				return document.Keywords;
 			}
 		}
 
@@ -118,7 +116,7 @@ namespace WebServiceConsumer
 		{
 			get
 			{
-				return ((SAPBODSWSBCatalog.BICatalogObject)document).Name;
+				return document.Name;
 			}
 		}
 
@@ -126,7 +124,7 @@ namespace WebServiceConsumer
 		{
 			get
 			{
-				return ((SAPBODSWSBCatalog.BICatalogObject)document).UID;
+				return document.UID;
 			}
 		}
 
@@ -136,7 +134,7 @@ namespace WebServiceConsumer
 			{
 				// CUID is read from the first object property and Children from the second, by
 				// position. With no property array, CUID gives null and Children gives 0.
-				SAPBODSWSBCatalog.ObjectProperty[] properties = ((SAPBODSWSBCatalog.BICatalogObject)document).ObjectProperties;
+				SAPBODSWSBCatalog.ObjectProperty[] properties = document.ObjectProperties;
 				if (properties != null)
 					return (string)properties[0].Value;
 				else
@@ -148,7 +146,7 @@ namespace WebServiceConsumer
 		{
 			get
 			{
-				SAPBODSWSBCatalog.ObjectProperty[] properties = ((SAPBODSWSBCatalog.BICatalogObject)document).ObjectProperties;
+				SAPBODSWSBCatalog.ObjectProperty[] properties = document.ObjectProperties;
 				if (properties != null)
 					return (int)properties[1].Value;
 				else
