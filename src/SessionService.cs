@@ -22,7 +22,7 @@ namespace WebServiceConsumer
 				// A null user name or password is sent as an empty string.
 				username = (username == null) ? "" : username;
 				password = (password == null) ? "" : password;
-				BOE.Connection Connection = new BOE.Connection(connectionURL);
+				BOE.Connection connection = new BOE.Connection(connectionURL);
 				BOE.Session.EnterpriseCredential credential = new BOE.Session.EnterpriseCredential();
 				credential.Domain = cmsname;
 				credential.Login = username;
@@ -30,8 +30,8 @@ namespace WebServiceConsumer
 				credential.AuthType = authType;
 				// Each login builds a fresh Session and replaces sessionInfo; the earlier session
 				// is not logged out here.
-				session = new BOE.Session.Session(Connection);
-				BOE.Session.SessionInfo sessionInfoBO = session.Login(credential);
+				session = new BOE.Session.Session(connection);
+				session.Login(credential);
 				sessionInfo = new SessionInfo();
 				sessionInfo.User = username;
 				sessionInfo.Password = password;
@@ -144,12 +144,12 @@ namespace WebServiceConsumer
 		{
 			try 
 			{ 
-				BOE.Connection Connection = new BOE.Connection(connectionURL);
+				BOE.Connection connection = new BOE.Connection(connectionURL);
 				// Replaces the session and sessionInfo; the user name and password stored by Login
 				// are dropped.
 				session = null;
-				session = new BOE.Session.Session(Connection);
-				BOE.Session.SessionInfo newSessionInfo = session.LoginWithToken(token, null, null);
+				session = new BOE.Session.Session(connection);
+				session.LoginWithToken(token, null, null);
 				sessionInfo = new SessionInfo();
 				sessionInfo.URL = connectionURL;
 				sessionInfo.LoginToken = token;
@@ -165,7 +165,7 @@ namespace WebServiceConsumer
 		public BOE.Session.Session GetBOSession ()
 		{ 
 			// Null before any login.
-			return (session != null) ? session : null; 
+			return session;
 		}
 
 	}
