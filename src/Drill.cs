@@ -53,8 +53,7 @@ namespace WebServiceConsumer
 			{
 				// Write-only. It takes the inner SDK path, so the value must be this assembly's
 				// DrillPath class.
-				IDrillPath inDrillPath = value;
-				DrillPath src = inDrillPath as DrillPath;
+				DrillPath src = value as DrillPath;
 				drill.DrillPath = src.drillPath;
 			}
 		}
