@@ -63,10 +63,10 @@ namespace WebServiceConsumer
 						response[i] = fillQueryContext.BOInstance as BOFillQueryContext;
 					}
 
-					BOFillQueryContexts fillQueryContexts = new BOFillQueryContexts();
-					fillQueryContexts.FillQueryContextList = response;
+					BOFillQueryContexts boFillQueryContexts = new BOFillQueryContexts();
+					boFillQueryContexts.FillQueryContextList = response;
 
-					return fillQueryContexts;
+					return boFillQueryContexts;
 				}
 
 				return null;
