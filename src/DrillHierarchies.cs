@@ -37,8 +37,7 @@ namespace WebServiceConsumer
 		{
 			get 
 			{
-				IDrillHierarchy drillHierarchy = new DrillHierarchy(drillHierarchies[index]);
-				return drillHierarchy;
+				return new DrillHierarchy(drillHierarchies[index]);
 			}
 		}
 	}

@@ -35,8 +35,7 @@ namespace WebServiceConsumer
 			{ 
 				// Hierarchies and free dimensions are wrapped anew on each read, over the same SDK
 				// arrays. Reading Count on the result needs a non-null array.
-				BusinessObjects.DSWS.ReportEngine.DrillHierarchy[] drillHierarchies = drillInfo.DrillHierarchies;
-				return new DrillHierarchies(drillHierarchies);
+				return new DrillHierarchies(drillInfo.DrillHierarchies);
 			}
 			set 
 			{ 
@@ -47,8 +46,7 @@ namespace WebServiceConsumer
 		{
 			get 
 			{ 
-				BusinessObjects.DSWS.ReportEngine.DrillDimension[] drillDimensions = drillInfo.FreeDrillDimensions;
-				return new DrillDimensions(drillDimensions);
+				return new DrillDimensions(drillInfo.FreeDrillDimensions);
 			}
 			set 
 			{ 

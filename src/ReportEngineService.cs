@@ -44,8 +44,7 @@ namespace WebServiceConsumer
 
 				BOE.ReportEngine.DocumentInformation docInfo = this.reportEngine.GetDocumentInformation(
 															documentReference, retrieveMustFillInfo, actions, null, retrieveData);
-				IDocumentInformation iDocInfo = new DocumentInformation(docInfo);
-				return iDocInfo;
+				return new DocumentInformation(docInfo);
 			}
 			catch(BOE.DSWSException bex)
 			{	
