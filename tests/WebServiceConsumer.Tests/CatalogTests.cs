@@ -8,7 +8,7 @@ using Xunit;
 namespace WebServiceConsumer.Tests
 {
 	/// <summary>
-	/// Jobs 7 to 10: BICatalogService as GetAssociatedService gives it, over the catalog
+	/// BICatalogService as GetAssociatedService gives it, over the catalog
 	/// F { Sub { Instance, Deep }, Fav, Alpha, Beta }.
 	/// </summary>
 	public class CatalogTests

@@ -8,7 +8,7 @@ using BO = BusinessObjects.DSWS.ReportEngine;
 namespace WebServiceConsumer.Tests
 {
 	/// <summary>
-	/// Jobs 11 to 17: ReportEngineService as GetAssociatedService gives it, over a document
+	/// ReportEngineService as GetAssociatedService gives it, over a document
 	/// "sales" with prompts Country (a LOV of three rows) and Period (a range default), a query
 	/// context and a Time hierarchy to drill.
 	/// </summary>

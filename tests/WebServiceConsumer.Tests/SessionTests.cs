@@ -7,7 +7,7 @@ using Xunit;
 namespace WebServiceConsumer.Tests
 {
 	/// <summary>
-	/// Jobs 1 to 6: SessionService against a stand-in server of its own.
+	/// SessionService against a stand-in server of its own.
 	/// </summary>
 	public class SessionTests
 	{
